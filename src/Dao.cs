@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI.WebControls;
+using System.Data;
+
+namespace SuJuWeb1
+{
+    public class Dao : DBConn
+    {
+        /// <summary>
+        /// Returns the rows whose name equals the given value, or null if the query throws.
+        /// </summary>
+        public DataView GetLyrics(string name)
+        {
+            try
+            {
+                string query = @"SELECT * FROM [SUJU].[dbo].[song_lyrics] where name = @name ";
+                SqlDataSource ds = DataSourceConfig(query);
+                // Bound as a parameter, so the song value from the query string never enters the
+                // SQL text.
+                ds.SelectParameters.Add("name", name);
+                ds.DataBind();
+                DataView dv = (DataView)ds.Select(DataSourceSelectArguments.Empty);
+                return dv;
+            }
+            catch (Exception EX)
+            {
+                var dd = EX.ToString();
+                // Failures are swallowed; callers must treat null as "no data".
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Returns every row of song_lyrics, or null on any exception.
+        /// </summary>
+        public DataView GetAll()
+        {
+            try
+            {
+                string query = string.Format(@"SELECT * FROM [SUJU].[dbo].[song_lyrics] ");
+                SqlDataSource ds = DataSourceConfig(query);
+                ds.DataBind();
+                DataView dv = (DataView)ds.Select(DataSourceSelectArguments.Empty);
+                return dv;
+            }
+            catch (Exception EX)
+            {
+                var dd = EX.ToString();
+                return null;
+            }
+        }
+
+    }
+}

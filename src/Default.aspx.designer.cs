@@ -1,0 +1,7 @@
+namespace SuJuWeb1
+{
+    public partial class _Default
+    {
+        protected global::System.Web.UI.WebControls.Literal Literal1;
+    }
+}
