@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Data;
 using System.Configuration;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 
 

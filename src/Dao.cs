@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Data;
+using System.Web.UI;
 
 namespace SuJuWeb1
 {

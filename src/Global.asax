@@ -1,0 +1,1 @@
+<%@ Application Inherits="SuJuWeb1.Global" %>
