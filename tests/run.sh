@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds the site, serves a copy of it on port 8180, and checks each job
+# Builds the site, serves a copy of it with a database of its own on port 8180, and checks each job
 # through curl. Last line: "N passed, N failed"; exits non-zero on a failure.
 cd "$(dirname "$0")/.."
 bash build.sh || exit 1
@@ -19,6 +19,28 @@ get /About
 check "/About is served through the friendly URLs in Site.Master's layout" 'has "<h1>About</h1>" "$layout"'
 get /Contact
 check "/Contact is served through the friendly URLs in Site.Master's layout" 'has "<h1>Contact</h1>" "$layout"'
+
+sqlite3 "$t/site/App_Data/SUJU.db" ".import --csv /dev/stdin song_lyrics" <<'CSV'
+sorry,"Sorry, Sorry",Super Junior,2009,Sorry sorry sorry,sorry.jpg,"Sorry sorry, naega naega"
+u,U,Super Junior,2006,"U, you are my only",u.jpg,Lyrics of U
+CSV
+get /
+check "the home page shows a card for each song" 'has "$layout" \
+    "<h2><a href=\"page.aspx?song=sorry\">Sorry, Sorry</a></h2>" "<img src=\"assets/images/sorry.jpg\"" \
+    "By <a href=\"#\">Super Junior</a></span><span>&nbsp;-&nbsp; 2009</span></div><p>Sorry sorry sorry</p><p><a href=\"page.aspx?song=sorry\" class=\"read-more\">" \
+    "<h2><a href=\"page.aspx?song=u\">U</a></h2>" "<img src=\"assets/images/u.jpg\"" \
+    "By <a href=\"#\">Super Junior</a></span><span>&nbsp;-&nbsp; 2006</span></div><p>U, you are my only</p><p><a href=\"page.aspx?song=u\" class=\"read-more\">"'
+get "/page.aspx?song=u"
+check "page.aspx?song=NAME shows that song" 'has "$layout" "lblName\">U</span>" "<img src=\"assets/images/u.jpg\"" \
+    "lblSinger\">Super Junior</span>" "lblRelease\">2006</span>" "lblLyrics\">Lyrics of U</span>"'
+get "/page.aspx?song=none"; unknown=$page
+get /page.aspx
+check "an unknown song and no song give the page with empty labels" 'has "lblName\"></span>" "lblLyrics\"></span>" \
+    && page=$unknown && has "lblName\"></span>" "lblLyrics\"></span>"'
+
+rm "$t/site/App_Data/SUJU.db"
+get /
+check "with no song_lyrics table the home page renders with no cards" 'has "$layout" && ! has "read-more"'
 
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
