@@ -10,6 +10,8 @@ trap "kill $!" EXIT
 B=http://127.0.0.1:8180 passed=0 failed=0
 get() { page=$(curl -s -b "$t/jar" -c "$t/jar" "$B$1"); }
 has() { for text; do grep -qF -- "$text" <<< "$page" || return 1; done; }
+# Follows the view switcher's link on the page last fetched.
+follow_switcher() { curl -s -i -b "$t/jar" -c "$t/jar" "$B$(grep -o '/__FriendlyUrls_SwitchView/[^"]*' <<< "$page")"; }
 check() { if eval "$2"; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAIL: $1"; fi; }
 # The first request compiles the site.
 for i in $(seq 120); do curl -sf -o /dev/null $B/About && break; sleep 1; done
@@ -37,6 +39,15 @@ get "/page.aspx?song=none"; unknown=$page
 get /page.aspx
 check "an unknown song and no song give the page with empty labels" 'has "lblName\"></span>" "lblLyrics\"></span>" \
     && page=$unknown && has "lblName\"></span>" "lblLyrics\"></span>"'
+
+get /
+check "the switcher's link redirects back to the home page" 'follow_switcher | grep -q "^Location: /\s*$"'
+get /
+check "the mobile view renders with Site.Mobile.master and a switcher to Desktop" \
+    'has "id=\"ctl00_form1\"" "Mobile view" "Switch to Desktop"'
+follow_switcher > /dev/null
+get /
+check "switching back gives Site.Master" '! has "ctl00_form1" && has "Desktop view" "Switch to Mobile"'
 
 rm "$t/site/App_Data/SUJU.db"
 get /
