@@ -58,8 +58,10 @@ namespace Microsoft.AspNet.FriendlyUrls
                 page.PreInit += delegate
                 {
                     // Site.Master gives Site.Mobile.master, where that file exists.
-                    string mobile = page.MasterPageFile == null ? null : Path.ChangeExtension(page.MasterPageFile, ".Mobile.master");
-                    if (mobile != null && HostingEnvironment.VirtualPathProvider.FileExists(mobile))
+                    if (page.MasterPageFile == null)
+                        return;
+                    string mobile = Path.ChangeExtension(page.MasterPageFile, ".Mobile.master");
+                    if (HostingEnvironment.VirtualPathProvider.FileExists(mobile))
                         page.MasterPageFile = mobile;
                 };
             return page;
