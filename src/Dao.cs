@@ -28,7 +28,8 @@ namespace SuJuWeb1
             catch (Exception EX)
             {
                 var dd = EX.ToString();
-                // Failures are swallowed; callers must treat null as "no data".
+                System.Diagnostics.Trace.TraceError(dd);
+                // Failures are logged; callers must treat null as "no data".
                 return null;
             }
         }
@@ -49,6 +50,7 @@ namespace SuJuWeb1
             catch (Exception EX)
             {
                 var dd = EX.ToString();
+                System.Diagnostics.Trace.TraceError(dd);
                 return null;
             }
         }
