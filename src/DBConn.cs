@@ -31,11 +31,9 @@ public class DBConn
     /// </summary>
     public SqlDataSource DataSourceConfig(string arg_query,string site="D")
     {
-        string db_constr = "";
-        db_constr = Select_Site(site);
+        string db_constr = Select_Site(site);
         ConnectionStringSettings connectionSettings = ConfigurationManager.ConnectionStrings[db_constr];
-        SqlDataSource ds = null;
-        ds = new SqlDataSource();
+        SqlDataSource ds = new SqlDataSource();
         ds.ConnectionString = connectionSettings.ConnectionString;
         ds.ProviderName = connectionSettings.ProviderName;
         // DataSet mode makes Select return a DataView.
