@@ -22,13 +22,11 @@ namespace SuJuWeb1
                 // SQL text.
                 ds.SelectParameters.Add("name", name);
                 ds.DataBind();
-                DataView dv = (DataView)ds.Select(DataSourceSelectArguments.Empty);
-                return dv;
+                return (DataView)ds.Select(DataSourceSelectArguments.Empty);
             }
             catch (Exception EX)
             {
-                var dd = EX.ToString();
-                System.Diagnostics.Trace.TraceError(dd);
+                System.Diagnostics.Trace.TraceError(EX.ToString());
                 // Failures are logged; callers must treat null as "no data".
                 return null;
             }
@@ -41,16 +39,14 @@ namespace SuJuWeb1
         {
             try
             {
-                string query = string.Format(@"SELECT * FROM [SUJU].[dbo].[song_lyrics] ");
+                string query = @"SELECT * FROM [SUJU].[dbo].[song_lyrics] ";
                 SqlDataSource ds = DataSourceConfig(query);
                 ds.DataBind();
-                DataView dv = (DataView)ds.Select(DataSourceSelectArguments.Empty);
-                return dv;
+                return (DataView)ds.Select(DataSourceSelectArguments.Empty);
             }
             catch (Exception EX)
             {
-                var dd = EX.ToString();
-                System.Diagnostics.Trace.TraceError(dd);
+                System.Diagnostics.Trace.TraceError(EX.ToString());
                 return null;
             }
         }
