@@ -12,14 +12,12 @@ namespace SuJuWeb1
         public DataView GetLyrics(string name)
         {
             // Null when the query failed.
-            DataView dv = _Dao.GetLyrics(name);
-            return dv;
+            return _Dao.GetLyrics(name);
         }
 
         public DataView GetAll()
         {
-            DataView dv = _Dao.GetAll();
-            return dv;
+            return _Dao.GetAll();
         }
 
 
